@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class AudioManager : MonoBehaviour 
+{
+
+
+	void Start () 
+	{
+	
+	}
+	
+	void Update ()  
+	{
+	
+	}
+}
