@@ -1,0 +1,14 @@
+// Stand-in for Unity's engine: Screen.sleepTimeout and SleepTimeout, kept as state.
+namespace UnityEngine
+{
+    public static class Screen
+    {
+        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+}
