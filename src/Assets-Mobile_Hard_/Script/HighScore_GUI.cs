@@ -12,7 +12,7 @@ public class HighScore_GUI : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		this.gameObject.GetComponent<Text>().text = "High Score : " + PlayerPrefs.GetInt("HighScore");
+		this.gameObject.GetComponent<Text>().text = "High Score : " + PlayerPrefs.GetInt("HScore" + Application.loadedLevel);
 
 
 	}

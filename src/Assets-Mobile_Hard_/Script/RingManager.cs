@@ -18,7 +18,7 @@ public class RingManager : MonoBehaviour {
 
 	void OnTriggerEnter(Collider others){
 		if (others.tag == "Player") {
-			rand_obj = Random.Range(0,selectorArr.Length-1);
+			rand_obj = Random.Range(0,selectorArr.Length);
 			GameObject ringSpawning = Instantiate(selectorArr[rand_obj]) as GameObject;
 			ringSpawning.transform.parent = transform;
 			ringSpawning.transform.localPosition = new Vector3 (0, -100, 0);
