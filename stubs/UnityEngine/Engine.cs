@@ -123,14 +123,15 @@ namespace UnityEngine
         static IEnumerable<GameObject> Hierarchy(GameObject g) =>
             new[] { g }.Concat(g.transform.children.SelectMany(c => Hierarchy(c.gameObject)));
 
-        static MonoBehaviour[] Scripts(Func<MonoBehaviour, bool> which) =>
-            objects.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(which).ToArray();
+        // The scripts of the scene as the frame's step begins, each tested when its turn comes: an earlier message
+        // may have deactivated it.
+        static IEnumerable<MonoBehaviour> Scripts(Func<MonoBehaviour, bool> which) =>
+            objects.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray().Where(which);
 
         static void Broadcast(string message)
         {
             foreach (var script in Scripts(s => s.live && s.started))
-                if (script.live)
-                    Send(script, message);
+                Send(script, message);
         }
 
         // Sends a message with an argument to the running scripts of one object (the trigger messages).
