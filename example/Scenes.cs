@@ -132,7 +132,7 @@ public static class Scenes
         retry.onClick.AddListener(retry.gameObject.AddComponent<GameOverButton>().gameOver_OnClick);
     }
 
-    // Segments of sky, one below the other, each with a ring; from jump 6 on, with obstacles; then the landing area.
+    // Segments of sky, one below the other, each with rings; from jump 6 on, with obstacles; then the landing area.
     static void Sky(bool obstacles)
     {
         var rings = new[] { Ring<Rings>("Rings"), Ring<Octa_Ring>("Octa_Ring") };
@@ -175,10 +175,14 @@ public static class Scenes
             segment.AddComponent<TestBackground>().Landing_Area = landing;
         else
             segment.AddComponent<BackGroundManager>().Landing_Area = landing;
-        var manager = Obj("RingManager", segment.transform);
-        manager.transform.localPosition = new Vector3(0, -20, 0);
-        Trigger(manager, new Vector3(400, 1, 400));
-        manager.AddComponent<RingManager>().selectorArr = rings;
+        // From jump 6, six rings a segment, 20 m apart, for the 25000 target; before it, one.
+        for (var n = 1; n <= (obstacles ? 6 : 1); n++)
+        {
+            var manager = Obj("RingManager", segment.transform);
+            manager.transform.localPosition = new Vector3(0, -20 * n, 0);
+            Trigger(manager, new Vector3(400, 1, 400));
+            manager.AddComponent<RingManager>().selectorArr = rings;
+        }
         if (obstacles)
         {
             var obstaclesManager = segment.AddComponent<ObstaclesManager>();

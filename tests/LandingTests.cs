@@ -3,6 +3,33 @@ using Xunit;
 
 public class LandingTests : GameTest
 {
+    // Played as a player plays: every ring taken, steering past the middle obstacle when it is up, the chute opened
+    // when it can be and the landing centred. The sky holds enough rings for the jump's target, and Next unlocks the next.
+    [Theory]
+    [InlineData("Main", 10000, "Jump 2")]
+    [InlineData("Jump 6", 25000, "Jump 7")]
+    public void PlayedJumpEndsOnTheResultsAtItsTargetAndNextLoadsTheNextJump(string scene, int target, string next)
+    {
+        var diver = Jumped(scene);
+        var chute = Button("ParachuteButton");
+        Until(() =>
+        {
+            var obstacles = Object.FindObjectOfType<ObstaclesManager>();
+            var x = obstacles != null && obstacles.ran_num == 2 ? 4 : 0;
+            var off = x - diver.transform.position.x;
+            Input.SetAxis("Horizontal", System.Math.Abs(off) < 0.2f ? 0 : System.Math.Sign(off));
+            if (chute.interactable && !diver.OpenChute)
+                chute.Press();
+            return diver.isOver;
+        }, 300);
+        Engine.Step();
+        Assert.True(Shown("Results"));
+        Assert.InRange(Score, target, target + 10000);
+        Assert.Equal((target == 25000, target == 25000), (Shown("Badge 2500"), Shown("Badge 5000")));
+        Press("Next");
+        Assert.Equal((next, 1), (Application.loadedLevelName, PlayerPrefs.GetInt("Button" + Application.loadedLevel)));
+    }
+
     // The side zone surrounds the centre: a centred landing passes both.
     [Theory]
     [InlineData(0, 17500, true)]
