@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -61,4 +63,15 @@ public class MenuTests : GameTest
     }
 
     static string Row(int n) => Button("Jump " + n).GetComponentInChildren<UnityEngine.UI.Text>().text;
+
+    // Unity attaches a script only from the file of its class's name: Startgame, PauseButton, EventManger, GoButton
+    // and ButtonColorController sat in files of other names.
+    [Fact]
+    public void EveryScriptSitsInTheFileOfItsClassName()
+    {
+        var src = Path.GetFullPath(Path.Combine(Promotion, "../../src"));
+        var files = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension);
+        var scripts = typeof(Character).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).Select(t => t.Name);
+        Assert.Empty(scripts.Except(files));
+    }
 }
