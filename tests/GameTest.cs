@@ -35,7 +35,7 @@ public abstract class GameTest : IDisposable
         Assert.Empty(Engine.Errors);
     }
 
-    static string Root(string folder) => File.Exists(Path.Combine(folder, "MobileHard.sln")) ? folder : Root(Path.GetDirectoryName(folder));
+    protected static string Root(string folder) => File.Exists(Path.Combine(folder, "MobileHard.sln")) ? folder : Root(Path.GetDirectoryName(folder));
 
     // Loads a level at the end of the frame, then looks at it for a moment: its scripts start, the banner comes.
     protected static void Load(string scene)

@@ -69,7 +69,7 @@ public class MenuTests : GameTest
     [Fact]
     public void EveryScriptSitsInTheFileOfItsClassName()
     {
-        var src = Path.GetFullPath(Path.Combine(Promotion, "../../src"));
+        var src = Path.Combine(Root(System.AppContext.BaseDirectory), "src");
         var files = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension);
         var scripts = typeof(Character).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).Select(t => t.Name);
         Assert.Empty(scripts.Except(files));
