@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Area_Center : MonoBehaviour {
 
-	int getScore;
 	// Use this for initialization
 	void Start () {
 	
@@ -17,8 +16,7 @@ public class Area_Center : MonoBehaviour {
 	{
 		if (other.tag == "Player")
 		{
-			getScore = PlayerPrefs.GetInt("Score");
-			PlayerPrefs.SetInt("Score", getScore + 5000);
+			PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 5000);
 			PlayerPrefs.SetInt("Is5000", 1);
 		}
 	}

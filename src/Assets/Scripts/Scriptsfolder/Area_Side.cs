@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Area_Side : MonoBehaviour {
 
-	int getScore;
 	// Use this for initialization
 	void Start () {
 		
@@ -17,8 +16,7 @@ public class Area_Side : MonoBehaviour {
 	{
 		if (other.tag == "Player")
 		{
-			getScore = PlayerPrefs.GetInt("Score");
-			PlayerPrefs.SetInt("Score", getScore + 2500);
+			PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 2500);
 			PlayerPrefs.SetInt("Is2500", 1);
 		}
 	}

@@ -18,8 +18,7 @@ public class LandingAreaSys : MonoBehaviour {
 		if (other.tag == "Player") 
 		{
 			isCentered = true;
-			Character wayIn = other.GetComponent<Character>();
-			wayIn.HasLanded = true;
+			other.GetComponent<Character>().HasLanded = true;
 		}
 	}
 }
